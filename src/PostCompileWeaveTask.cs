@@ -25,9 +25,9 @@ using System;
          // as single arguments; SheepAopLocation must not end with a backslash.
          var process = Process.Start(SheepAopLocation + "\\SheepAopCompiler.exe",string.Format("\"{0}\" \"{1}\"",TargetFile ,Namespace));  
          process.WaitForExit();  
-         // A nonzero exit fails the build without logging an error here.
          if (process.ExitCode != 0)
          {
+           Log.LogError("SheepAopCompiler.exe exited with code {0}.", process.ExitCode);
            result = false;
          }
       	}  
