@@ -30,6 +30,7 @@ using System;
            Log.LogError("SheepAopCompiler.exe exited with code {0}.", process.ExitCode);
            result = false;
          }
+         process.Dispose();
       	}  
        catch (Exception ex)
        {
